@@ -1,0 +1,9 @@
+namespace CalriTra.Classes
+{
+    /// <summary>
+    /// A transaction posted against an invoice.
+    /// </summary>
+    public class InvoiceTransaction
+    {
+    }
+}

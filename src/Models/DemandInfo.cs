@@ -1,0 +1,9 @@
+namespace CalriTra.Models
+{
+    /// <summary>
+    /// An item's demand figures.
+    /// </summary>
+    public class DemandInfo
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CalriTra.Models
+{
+    /// <summary>
+    /// A lot of an item held in stock.
+    /// </summary>
+    public class ItemLot
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace CalriTra.Models
+{
+    /// <summary>
+    /// A receipt of goods against a purchase order.
+    /// </summary>
+    public class PurchaseOrderReceipt
+    {
+    }
+}

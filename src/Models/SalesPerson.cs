@@ -1,0 +1,9 @@
+namespace CalriTra.Models
+{
+    /// <summary>
+    /// The salesperson on an invoice.
+    /// </summary>
+    public class SalesPerson
+    {
+    }
+}
