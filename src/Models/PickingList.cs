@@ -87,16 +87,16 @@ namespace CalriTra.Models
 
         /// <summary>
         /// Marks every line in a bin before startingLocation as already picked. Bin and
-        /// startingLocation must be at least 2 characters, or Substring throws outside the try.
+        /// startingLocation must be at least 2 characters; a bin in the starting area that is too
+        /// short for its second segment is left unmarked.
         /// </summary>
         public void SetPrePickedAreas(string startingLocation)
         {
             foreach (var item in Items)
             {
-                // Positions 0-1 are the area and 3-4 the next segment; a bin shorter than 5
-                // characters throws here, outside the try.
+                // Positions 0-1 are the area; the next segment, 3-4, is read inside the try
+                // below.
                 var bin = item.Bin.Substring(0, 2);
-                var bin2 = item.Bin.Substring(3, 2);
 
                 // An ordinal string compare, so "9" sorts after "10"; this only matches numeric
                 // order for fixed-width codes.
@@ -110,6 +110,7 @@ namespace CalriTra.Models
                 {
                     try
                     {
+                        var bin2 = item.Bin.Substring(3, 2);
                         if (string.CompareOrdinal(bin2, startingLocation.Substring(3, 2)) < 0)
                         {
                             item.QuantityChecked = item.QuantityOrdered;
