@@ -796,9 +796,7 @@ namespace CalriTra.Models
 
         public bool Is44Series()
         {
-            // A one-character item code makes Substring(0, 2) throw. Only null and empty are
-            // guarded.
-            if (ItemCode == null || ItemCode.Length == 0)
+            if (ItemCode == null || ItemCode.Length < 2)
             {
                 return false;
             }

@@ -12,7 +12,7 @@ namespace CalriTra.Models
         /// <summary>
         /// Will be the PK and unique if pulled from the proc. SHOULD NEVER EVER BE AUTOINCREMENT
         /// </summary>
-        [Key]
+        [ExplicitKey]
         public int NoteID { get; set; }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace CalriTra.Models
         /// <summary>
         /// Will be the PK and should never be auto incremented. Has to be unique for each record
         /// </summary>
-        [Key]
+        [ExplicitKey]
         public int ReminderID { get; set; }
         
         /// <summary>
@@ -110,9 +110,7 @@ namespace CalriTra.Models
                 // Switch for the schedule
                 switch (this.Schedule)
                 {
-                    // A Schedule value not listed here leaves remindDate unchanged, and the loop
-                    // then stops only once that date is at or after currentDateTime; it spins
-                    // forever otherwise.
+                    // A Schedule value not listed here never advances, so the date is kept as it is.
                     case "Daily":
                         remindDate = remindDate.AddDays(1);
                         break;
@@ -129,6 +127,8 @@ namespace CalriTra.Models
                     case "Yearly":
                         remindDate = remindDate.AddYears(1);
                         break;
+                    default:
+                        return remindDate;
                 }
 
                 // Should we skip until the next date?
@@ -177,8 +177,8 @@ namespace CalriTra.Models
         /// <returns></returns>
         public bool IsScheduled()
         {
-            // Uses the same test GetExpectedNextRemindDate uses to decide whether it advances the
-            // date at all.
+            // Uses the same test GetExpectedNextRemindDate makes first; an unlisted Schedule still
+            // counts here, though the date never advances.
             return !string.IsNullOrEmpty(this.Schedule) && this.Schedule != "None";
         }
 

@@ -73,7 +73,7 @@ namespace CalriTra.Models
                 if (recalcedOrder2.Any(i => i.ItemCode == item.ItemCode) == false && item.Complete == false && item.Skipped == false && item.ItemCode != ItemToPick.ItemCode)
                 {
                     // Set the order quantity
-                    item.QuantityOrdered = Items.Where(i => i.ItemCode == item.ItemCode && item.Complete == false && item.Skipped == false && i.ItemCode != ItemToPick.ItemCode).Sum(i => i.QuantityPacked);
+                    item.QuantityOrdered = Items.Where(i => i.ItemCode == item.ItemCode && i.Complete == false && i.Skipped == false && i.ItemCode != ItemToPick.ItemCode).Sum(i => i.QuantityPacked);
 
                     // Add to the new list
                     recalcedOrder2.Add(item);

@@ -46,7 +46,7 @@ namespace CalriTra.Tests
         }
 
         [Fact]
-        public void MonthlyClampsToTheMonthEndAndNoneNeverMoves()
+        public void MonthlyClampsToTheMonthEndAndNoneOrAnUnlistedScheduleNeverMoves()
         {
             var monthly = new KeyRMReminder { Schedule = "Monthly", NextRemindDate = new DateTime(2026, 1, 31) };
             Assert.Equal(new DateTime(2026, 2, 28), monthly.GetExpectedNextRemindDate(new DateTime(2026, 2, 1)));
@@ -55,6 +55,11 @@ namespace CalriTra.Tests
             Assert.Equal(new DateTime(2026, 1, 31), none.GetExpectedNextRemindDate(new DateTime(2027, 1, 1)));
             Assert.False(none.IsScheduled());
             Assert.False(none.IsCallSchedule());
+
+            var unlisted = new KeyRMReminder { Schedule = "DAILY", NextRemindDate = new DateTime(2026, 1, 31) };
+            var next = Task.Run(() => unlisted.GetExpectedNextRemindDate(new DateTime(2027, 1, 1)));
+            Assert.True(next.Wait(TimeSpan.FromSeconds(5)));
+            Assert.Equal(new DateTime(2026, 1, 31), next.Result);
         }
     }
 }
